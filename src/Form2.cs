@@ -25,7 +25,7 @@ namespace Just_Pinup
 
         private Form1 _form1;
 
-        private FormFont _form_01_FontSetting;
+        private FormSet _form_01_FontSetting;
 
         #region  Form2  ----------------------------------------------
 
@@ -196,9 +196,9 @@ namespace Just_Pinup
         //貼り付けメニューの有効・無効
         private void CheckTextPasteable()
         {
-            // GetDataObject is queried once when the form loads. Paste items are enabled only when
-            // the clipboard holds text at that moment.
-            if (Clipboard.GetDataObject().GetDataPresent(DataFormats.Text))
+            // The clipboard is asked once when the form loads. Paste items are enabled only when
+            // it holds text at that moment.
+            if (Clipboard.ContainsText())
             {
                 貼り付けToolStripMenuItem.Enabled = true;
                 貼り付け改行ToolStripMenuItem.Enabled = true;
@@ -1789,6 +1789,18 @@ namespace Just_Pinup
             Form1.FormTop = this.Top;
         }
 
+        // Exit_Click calls Application.Exit, which under Mono raises FormClosing again on this
+        // form while it is already closing, with no end. This lets it run once at a time.
+        private bool closingNow;
+
+        protected override void OnFormClosing(FormClosingEventArgs e)
+        {
+            if (closingNow) { return; }
+            closingNow = true;
+            try { base.OnFormClosing(e); }
+            finally { closingNow = false; }
+        }
+
         private void Exit_only(object sender, EventArgs e)
         {
             //閉じるイベント発生
@@ -1855,12 +1867,12 @@ namespace Just_Pinup
 
         private void fontToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            _form_01_FontSetting = new FormFont();
+            _form_01_FontSetting = new FormSet();
 
             //copy
             int intCopyFont = Form1.FontSize;
 
-            _form_01_FontSetting.FontSizeBox.Value = Form1.FontSize;
+            _form_01_FontSetting.NumFontSize.Value = Form1.FontSize;
 
             _form_01_FontSetting.ShowDialog(this);
 
@@ -1892,9 +1904,6 @@ namespace Just_Pinup
                         formWebs[i].ContentTextBox.Font = font;
                     }
                 }
-                // The font is disposed right after it is given to the text boxes that still use
-                // it.
-                font.Dispose();
             }
         }
         #endregion
