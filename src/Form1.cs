@@ -161,24 +161,21 @@ namespace Just_Pinup
             CurrentScreen = ScreenKind.MEMO;
             memoBehind = false;
 
-            if (form2 != null)
+            if (form2 == null)
             {
+                // The memo window gets the kept size once it has loaded, since making and loading
+                // it scale it and record the result; a picture window keeps what its load gives.
+                Size kept = new Size(FormWidth, FormHeight);
+                form2 = new Form2(this);
+                form2.FormClosed += new FormClosedEventHandler(Form2_FormClosed);
+                pictureFolderButton.Enabled = false;
                 form2.Show();
-                Hide();
-                return;
+                if (LoadedFolderPicture.Length == 0 && kept.Width > 0 && kept.Height > 0)
+                {
+                    form2.Size = kept;
+                }
             }
-
-            // The memo window gets the kept size once it has loaded, since making and loading it
-            // scale it and record the result; a picture window keeps the size its load gives it.
-            Size kept = new Size(FormWidth, FormHeight);
-            form2 = new Form2(this);
-            form2.FormClosed += new FormClosedEventHandler(Form2_FormClosed);
-            pictureFolderButton.Enabled = false;
             form2.Show();
-            if (LoadedFolderPicture.Length == 0 && kept.Width > 0 && kept.Height > 0)
-            {
-                form2.Size = kept;
-            }
             Hide();
         }
 
@@ -188,7 +185,6 @@ namespace Just_Pinup
         private void Form2_FormClosed(object sender, FormClosedEventArgs e)
         {
             form2 = null;
-            memoBehind = false;
             pictureFolderButton.Enabled = true;
             if (!closing)
             {

@@ -27,11 +27,11 @@ namespace Just_Pinup.Tests
             Assert.IsNull(EncodingDetector.GetBomEncoding(new byte[] { 0xFF }));
         }
 
-        [TestCase("plain ascii", 65001)]
-        [TestCase("日本語のメモ", 65001)]
-        public void ValidUtf8IsUtf8(string text, int codePage)
+        [TestCase("plain ascii")]
+        [TestCase("日本語のメモ")]
+        public void ValidUtf8IsUtf8(string text)
         {
-            Assert.AreEqual(codePage, EncodingDetector.GetEncoding(Encoding.UTF8.GetBytes(text)).CodePage);
+            Assert.AreEqual(65001, EncodingDetector.GetEncoding(Encoding.UTF8.GetBytes(text)).CodePage);
         }
 
         [Test]
