@@ -196,8 +196,8 @@ namespace Just_Pinup
         //貼り付けメニューの有効・無効
         private void CheckTextPasteable()
         {
-            // The clipboard is asked once when the form loads. Paste items are enabled only when
-            // it holds text at that moment.
+            // The clipboard is asked when the form loads and each time the context menu opens.
+            // Paste items are enabled only when it holds text at that moment.
             if (Clipboard.ContainsText())
             {
                 貼り付けToolStripMenuItem.Enabled = true;
@@ -1847,8 +1847,8 @@ namespace Just_Pinup
                         MessageBox.Show(StringTable.CachedText123() + System.Environment.NewLine + StringTable.CachedText105() + Ex.Message,
                         StringTable.CachedText044(), MessageBoxButtons.OK);
 
-                        // A failed save returns without Application.Exit, so the text is not lost
-                        // when the app closes.
+                        // A failed save cancels the close, so the memo stays open with its text.
+                        e.Cancel = true;
                         return;
                     }
                 }
@@ -1924,6 +1924,8 @@ namespace Just_Pinup
                 backToolStripMenuItem.Visible = false;
                 settingToolStripMenuItem.Visible = true;
             }
+
+            this.CheckTextPasteable();
         }
 
         protected override void Dispose(bool disposing)

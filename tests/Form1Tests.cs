@@ -123,17 +123,11 @@ namespace Just_Pinup.Tests
             FolderBrowserDialog fbd = (FolderBrowserDialog)typeof(Form1)
                 .GetField("fbd", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form1);
             fbd.SelectedPath = tempDir;
-            Timer user = new Timer { Interval = 500 };
-            user.Tick += delegate
+            using (WhenOpen(f => f.AcceptButton != null, dialog => dialog.AcceptButton.PerformClick()))
             {
-                user.Stop();
-                Form dialog = Application.OpenForms.Cast<Form>().Last();
-                dialog.AcceptButton.PerformClick();
-            };
-            user.Start();
-
-            Find<Button>(form1, "pictureFolderButton").PerformClick();
-            Pump();
+                Find<Button>(form1, "pictureFolderButton").PerformClick();
+                Pump();
+            }
             Form2 form2 = MemoWindow();
             Assert.AreEqual(tempDir, Form1.LoadedFolderPicture);
             Assert.AreEqual(SelectContent.PictureFolder, Form1.SelectedContent);

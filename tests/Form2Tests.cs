@@ -1,4 +1,5 @@
 using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Localization;
@@ -13,17 +14,15 @@ namespace Just_Pinup.Tests
         public void FontItemSetsTheMemoFontAndTheMemoStillTakesText()
         {
             Form2 form2 = OpenMemo(new Form1());
-            Timer user = new Timer { Interval = 300 };
-            user.Tick += delegate
-            {
-                user.Stop();
-                FormSet dialog = Application.OpenForms.OfType<FormSet>().Single();
-                dialog.NumFontSize.Value = 11;
-                dialog.Close();
-            };
-            user.Start();
 
-            ClickMenuItem(form2, StringTable.CachedText153());
+            using (WhenOpen(f => f is FormSet, dialog =>
+            {
+                ((FormSet)dialog).NumFontSize.Value = 11;
+                dialog.Close();
+            }))
+            {
+                ClickMenuItem(form2, StringTable.CachedText153());
+            }
 
             Assert.AreEqual(11, Form1.FontSize);
             Assert.AreEqual(11f, form2.pinupTextBox.Font.Size);
@@ -32,29 +31,43 @@ namespace Just_Pinup.Tests
         }
 
         [Test]
-        public void MemoOpensWithAnEmptyClipboardAndOffersNoPaste()
+        public void PasteIsOfferedOnceTheMemosOwnCopyFillsTheClipboard()
         {
             Clipboard.Clear();
-
-            Form2 form2 = OpenMemo(new Form1());
-
-            Assert.IsTrue(form2.Visible);
-            Assert.IsFalse(form2.contextMenu.Items[StringTable.CachedText141()].Enabled);
-        }
-
-        [Test]
-        public void CopyThenPasteThroughTheMenuPutsTheTextBack()
-        {
-            Clipboard.SetText("older");
             Form2 form2 = OpenMemo(new Form1());
             form2.pinupTextBox.Text = "abc";
             form2.pinupTextBox.SelectAll();
 
             ClickMenuItem(form2, StringTable.CachedText138());
+            Assert.IsFalse(form2.contextMenu.Items[StringTable.CachedText141()].Enabled, "no Paste while the clipboard was empty");
             form2.pinupTextBox.Select(3, 0);
             ClickMenuItem(form2, StringTable.CachedText141());
 
             Assert.AreEqual("abcabc", form2.pinupTextBox.Text);
+        }
+
+        [Test]
+        public void MemoWhoseSaveFailsStaysOpenWithItsText()
+        {
+            Form2 form2 = OpenMemo(new Form1());
+            form2.pinupTextBox.Text = "keep me";
+            // A folder that does not exist, so the write fails whatever the encoding.
+            Form1.appPathName = Path.Combine(tempDir, "no such folder", "bin", "Just_Pinup.exe");
+            bool told = false;
+
+            using (WhenOpen(f => f.Text == StringTable.CachedText044(), dialog =>
+            {
+                told = true;
+                dialog.AcceptButton.PerformClick();
+            }))
+            {
+                form2.Close();
+                Pump();
+            }
+
+            Assert.IsTrue(told, "the program's error message shows");
+            Assert.IsTrue(form2.Visible);
+            Assert.AreEqual("keep me", form2.pinupTextBox.Text);
         }
 
         [Test]

@@ -4,6 +4,7 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Threading;
+using Timer = System.Windows.Forms.Timer;
 using System.Windows.Forms;
 using Localization;
 using NUnit.Framework;
@@ -83,6 +84,24 @@ namespace Just_Pinup.Tests
         protected static Form2 MemoWindow()
         {
             return Application.OpenForms.OfType<Form2>().Single();
+        }
+
+        /// <summary>
+        /// Works the dialog that fits from a Timer, as a user does once it is open: the Timer waits
+        /// however long the dialog takes to open. Disposing the Timer stops it.
+        /// </summary>
+        protected static Timer WhenOpen(Func<Form, bool> fits, Action<Form> work)
+        {
+            Timer user = new Timer { Interval = 100 };
+            user.Tick += delegate
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && fits(f));
+                if (dialog == null) { return; }
+                user.Stop();
+                work(dialog);
+            };
+            user.Start();
+            return user;
         }
 
         /// <summary>Opens the memo window from Form1, as a user does with the Memo button.</summary>
