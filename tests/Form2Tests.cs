@@ -89,9 +89,9 @@ namespace Just_Pinup.Tests
         public void RightClickOnTheMemoOpensItsContextMenu()
         {
             Form2 form2 = OpenMemo(new Form1());
-            // A menu that is not Form2's runs a loop of its own: Escape ends it, so the test fails
-            // instead of waiting there.
-            Timer escape = new Timer { Interval = 3000 };
+            // A menu that is not Form2's runs a loop of its own: Escape ends it once the click has
+            // waited its long while, so the test fails instead of waiting there.
+            Timer escape = new Timer { Interval = LongWhile };
             escape.Tick += delegate
             {
                 escape.Stop();
@@ -99,7 +99,7 @@ namespace Just_Pinup.Tests
             };
             escape.Start();
 
-            Click(form2.pinupTextBox, 3);
+            Click(form2.pinupTextBox, 3, () => form2.contextMenu.Visible);
             escape.Stop();
 
             Assert.IsTrue(form2.contextMenu.Visible);

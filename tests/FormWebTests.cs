@@ -26,12 +26,12 @@ namespace Just_Pinup.Tests
             tile.Show();
             Pump();
 
-            Click(tile.MaximizeLabel, 1);
+            Click(tile.MaximizeLabel, 1, () => tile.MinimizeLabel.Visible);
             Assert.AreEqual(Screen.FromControl(tile).WorkingArea, tile.Bounds);
             Assert.IsFalse(tile.MaximizeLabel.Visible);
             Assert.IsTrue(tile.MinimizeLabel.Visible);
 
-            Click(tile.MinimizeLabel, 1);
+            Click(tile.MinimizeLabel, 1, () => tile.MaximizeLabel.Visible);
             Assert.AreEqual(new Rectangle(320, 0, 320, 300), tile.Bounds);
             Assert.IsTrue(tile.MaximizeLabel.Visible);
             Assert.IsFalse(tile.MinimizeLabel.Visible);

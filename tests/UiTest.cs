@@ -55,25 +55,36 @@ namespace Just_Pinup.Tests
 
         protected static void Pump(int milliseconds = 300)
         {
+            Pump(() => false, milliseconds);
+        }
+
+        /// <summary>
+        /// Pumps until the condition holds, however long that takes; only after a long while it
+        /// gives up, so that the test fails instead of hanging.
+        /// </summary>
+        protected static void Pump(Func<bool> until, int milliseconds = LongWhile)
+        {
             Stopwatch watch = Stopwatch.StartNew();
-            while (watch.ElapsedMilliseconds < milliseconds)
+            while (!until() && watch.ElapsedMilliseconds < milliseconds)
             {
                 Application.DoEvents();
                 Thread.Sleep(10);
             }
         }
 
+        protected const int LongWhile = 20000;
+
         /// <summary>
         /// Clicks the middle of a control with the real pointer, as a user does, long enough after
-        /// any click before that it is no double click.
+        /// any click before that it is no double click, and waits until the click has done its work.
         /// </summary>
-        protected static void Click(Control control, int button)
+        protected static void Click(Control control, int button, Func<bool> done)
         {
             Pump(SystemInformation.DoubleClickTime);
             Point p = control.PointToScreen(new Point(control.Width / 2, control.Height / 2));
             Process xdotool = Process.Start("xdotool", string.Format("mousemove --sync {0} {1} click {2}", p.X, p.Y, button));
             xdotool.WaitForExit();
-            Pump();
+            Pump(done);
         }
 
         protected static T Find<T>(Control parent, string name) where T : Control
