@@ -100,7 +100,7 @@ namespace Just_Pinup
             this.settingToolStripMenuItem.Name = StringTable.CachedText126();
             this.settingToolStripMenuItem.Size = new System.Drawing.Size(209, 26);
             this.settingToolStripMenuItem.Text = StringTable.CachedText127();
-            this.settingToolStripMenuItem.Click += new System.EventHandler(this.button2_Click);
+            this.settingToolStripMenuItem.Click += new System.EventHandler(this.settingToolStripMenuItem_Click);
             // 
             // toolStripSeparator1
             // 
@@ -113,7 +113,7 @@ namespace Just_Pinup
             this.textFolderToolStripMenuItem.Name = StringTable.CachedText129();
             this.textFolderToolStripMenuItem.Size = new System.Drawing.Size(209, 26);
             this.textFolderToolStripMenuItem.Text = StringTable.CachedText130();
-            this.textFolderToolStripMenuItem.Click += new System.EventHandler(this.Select_ImageFolder);
+            this.textFolderToolStripMenuItem.Click += new System.EventHandler(this.Select_TextFolder);
             // 
             // loadMemoToolStripMenuItem
             // 
@@ -134,7 +134,7 @@ namespace Just_Pinup
             this.削除ToolStripMenuItem.Name = StringTable.CachedText135();
             this.削除ToolStripMenuItem.Size = new System.Drawing.Size(209, 26);
             this.削除ToolStripMenuItem.Text = StringTable.CachedText136();
-            this.削除ToolStripMenuItem.Click += new System.EventHandler(this.PasteClipboard);
+            this.削除ToolStripMenuItem.Click += new System.EventHandler(this.CutSelectedText);
             // 
             // 選択範囲コピーToolStripMenuItem
             // 
@@ -233,7 +233,7 @@ namespace Just_Pinup
             this.closeButton.Size = new System.Drawing.Size(27, 27);
             this.closeButton.TabIndex = 11;
             this.closeButton.UseVisualStyleBackColor = true;
-            this.closeButton.Click += new System.EventHandler(this.Toolexit_Name);
+            this.closeButton.Click += new System.EventHandler(this.closeButton_Click);
             // 
             // Retrun
             // 
@@ -246,7 +246,7 @@ namespace Just_Pinup
             this.Retrun.Text = StringTable.CachedText164();
             this.Retrun.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.Retrun.UseVisualStyleBackColor = true;
-            this.Retrun.Click += new System.EventHandler(this.ButMeBuck_Click);
+            this.Retrun.Click += new System.EventHandler(this.ButToBack);
             // 
             // Next
             // 
@@ -270,7 +270,7 @@ namespace Just_Pinup
             this.backToolStripMenuItem.Name = StringTable.CachedText169();
             this.backToolStripMenuItem.Size = new System.Drawing.Size(209, 26);
             this.backToolStripMenuItem.Text = StringTable.CachedText170();
-            this.backToolStripMenuItem.Click += new System.EventHandler(this.ButExit_Click);
+            this.backToolStripMenuItem.Click += new System.EventHandler(this.backToolStripMenuItem_Click);
             // 
             // pinupTextBox
             // 
@@ -298,7 +298,7 @@ namespace Just_Pinup
             this.Controls.Add(this.panel1);
             this.Name = StringTable.CachedText171();
             this.Text = StringTable.CachedText171();
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Exit_Click);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Form2_FormClosing);
             this.Load += new System.EventHandler(this.Form2_Load);
             this.SizeChanged += new System.EventHandler(this.Sizesave);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Form2_KeyDown);

@@ -128,7 +128,7 @@ namespace Just_Pinup
         private void Form2_Load(object sender, EventArgs e)
         {
 
-            this.Input();
+            this.SetUpFormAndTextBox();
 
             pinupTextBox.WatermarkText = StringTable.CachedText086();
 
@@ -162,7 +162,7 @@ namespace Just_Pinup
             }
 
             //Tab追加
-            this.FromTab_Stop();
+            this.SetTabStops();
 
             //貼り付け可能判定 Paste...judgement
             this.CheckTextPasteable();
@@ -171,7 +171,7 @@ namespace Just_Pinup
         /// <summary>
         /// フォームとテキストボックスの初期設定
         /// </summary>
-        private void Input()
+        private void SetUpFormAndTextBox()
         {
             KeyPreview = true;
             FormBorderStyle = FormBorderStyle.SizableToolWindow;
@@ -186,7 +186,7 @@ namespace Just_Pinup
         }
 
         //Tab幅を設定
-        private void FromTab_Stop()
+        private void SetTabStops()
         {
             // One tab stop value is set for the whole control, so every tab column is that
             // distance apart, counted in dialog units.
@@ -361,7 +361,7 @@ namespace Just_Pinup
 
         #region FOLDER TOUCH PICTURE(PICTURE FOLDER)  ----------------------------------------------
 
-        private Bitmap Formimg(Bitmap bmp, PropertyItem item)
+        private Bitmap ApplyExifOrientation(Bitmap bmp, PropertyItem item)
         {
 
             if (item != null)
@@ -561,7 +561,7 @@ namespace Just_Pinup
         #endregion
 
         #region BUTTON EXCUTE --------------------------------------------------
-        private void button2_Click(object sender, EventArgs e)
+        private void settingToolStripMenuItem_Click(object sender, EventArgs e)
         {
             if (_form1 != null)
             {
@@ -578,7 +578,7 @@ namespace Just_Pinup
         }
 
         //戻る・・・Backボタン
-        private void ButExit_Click(object sender, EventArgs e)
+        private void backToolStripMenuItem_Click(object sender, EventArgs e)
         {
             if (_form1 != null)
             {
@@ -598,12 +598,12 @@ namespace Just_Pinup
         #region PASTE BUTTON ---------------------------------------------
 
         //切り取り Cut block --------------------------------------------------
-        private void PasteClipboard(object sender, EventArgs e)
+        private void CutSelectedText(object sender, EventArgs e)
         {
-            PasteText();
+            CutText();
         }
 
-        private void PasteText()
+        private void CutText()
         {
             // The whole text is saved before the cut so that one undo step can bring it back.
             _strUndo = pinupTextBox.Text;
@@ -930,7 +930,7 @@ namespace Just_Pinup
 
                     if (pinupTextBox.SelectionLength > 0)
                     {
-                        PasteText(); //選択部分の文字列をクリップボードにコピーする
+                        CutText(); //選択部分の文字列をクリップボードにコピーする
                         e.Handled = true;
                     }
                     else if (_strChar == StringTable.CachedText005() || pinupTextBox.SelectionStart != intSelctionStart)
@@ -1200,7 +1200,7 @@ namespace Just_Pinup
 
                 if (item != null)
                 {
-                    bmpFormWeb[No] = Formimg(bmpFormWeb[No], item);
+                    bmpFormWeb[No] = ApplyExifOrientation(bmpFormWeb[No], item);
                 }
 
 
@@ -1297,7 +1297,7 @@ namespace Just_Pinup
         /// <summary>
         /// ⑫Return
         /// </summary>
-        private void ButMeBuck_Click(object sender, EventArgs e)
+        private void ButToBack(object sender, EventArgs e)
         {
             //Next押した後は開始番号を戻す
             if (!fix)
@@ -1362,7 +1362,7 @@ namespace Just_Pinup
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void Toolexit_Name(object sender, EventArgs e)
+        private void closeButton_Click(object sender, EventArgs e)
         {
             if (Form1.BmpLoaded != null)
             {
@@ -1378,7 +1378,7 @@ namespace Just_Pinup
         /// <summary>
         /// FOLDERを選択して7件FormWEBにテキストを配置
         /// </summary>
-        private void Select_ImageFolder(object sender, EventArgs e)
+        private void Select_TextFolder(object sender, EventArgs e)
         {
 
             if (pinupTextBox.Text != StringTable.CachedText005() && MessageBox.Show(StringTable.CachedText045() + Environment.NewLine + StringTable.CachedText046() + Environment.NewLine + StringTable.CachedText047(), StringTable.CachedText048(), MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation) == System.Windows.Forms.DialogResult.Cancel)
@@ -1408,13 +1408,13 @@ namespace Just_Pinup
                 return;
             }
 
-            Folder_ImageViewer();
+            Folder_TextViewer();
             Form1.SelectedContent = SelectContent.TextFolder;
             contextMenu.Enabled = false;
         }
 
         //Folder選択された時の動作
-        private bool Folder_ImageViewer()
+        private bool Folder_TextViewer()
         {
 
             Form1.CurrentScreen = Form1.ScreenKind.MEMO;
@@ -1789,8 +1789,8 @@ namespace Just_Pinup
             Form1.FormTop = this.Top;
         }
 
-        // Exit_Click calls Application.Exit, which under Mono raises FormClosing again on this
-        // form while it is already closing, with no end. This lets it run once at a time.
+        // Form2_FormClosing calls Application.Exit, which under Mono raises FormClosing again on
+        // this form while it is already closing, with no end. This lets it run once at a time.
         private bool closingNow;
 
         protected override void OnFormClosing(FormClosingEventArgs e)
@@ -1810,7 +1810,7 @@ namespace Just_Pinup
         /// <summary>
         /// α文章用・・・OK
         /// </summary>
-        private void Exit_Click(object sender, FormClosingEventArgs e)
+        private void Form2_FormClosing(object sender, FormClosingEventArgs e)
         {
             //file名取得
             string strPath = Path.GetDirectoryName(Form1.appPathName);

@@ -29,7 +29,7 @@ namespace Just_Pinup
         /// Not raised for the initial 9, because the handler is attached after Value is set, so
         /// opening this window leaves Form1.FontSize unchanged.
         /// </summary>
-        private void numericUpDown_able_ValueChanged(object sender, EventArgs e)
+        private void NumFontSize_ValueChanged(object sender, EventArgs e)
         {
             // Minimum and Maximum keep Value within 6 to 12.
             Form1.FontSize = (int)NumFontSize.Value;
@@ -86,7 +86,7 @@ namespace Just_Pinup
             0,
             0,
             0});
-            NumFontSize.ValueChanged += new System.EventHandler(numericUpDown_able_ValueChanged);
+            NumFontSize.ValueChanged += new System.EventHandler(NumFontSize_ValueChanged);
             // 
             // label_font
             // 
