@@ -7,7 +7,7 @@ namespace Just_Pinup
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.Button closeButton;
-        private System.Windows.Forms.Button Retrun;
+        private System.Windows.Forms.Button Return;
         private System.Windows.Forms.Button Next;
         private System.Windows.Forms.ToolStripMenuItem textFolderToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem loadMemoToolStripMenuItem;
@@ -57,7 +57,7 @@ namespace Just_Pinup
             this.exitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.panel1 = new System.Windows.Forms.Panel();
             this.closeButton = new System.Windows.Forms.Button();
-            this.Retrun = new System.Windows.Forms.Button();
+            this.Return = new System.Windows.Forms.Button();
             this.Next = new System.Windows.Forms.Button();
             this.sfd = new System.Windows.Forms.SaveFileDialog();
             this.ofd = new System.Windows.Forms.OpenFileDialog();
@@ -218,7 +218,7 @@ namespace Just_Pinup
             // 
             this.panel1.BackColor = System.Drawing.Color.AliceBlue;
             this.panel1.Controls.Add(this.closeButton);
-            this.panel1.Controls.Add(this.Retrun);
+            this.panel1.Controls.Add(this.Return);
             this.panel1.Controls.Add(this.Next);
             this.panel1.Location = new System.Drawing.Point(28, 120);
             this.panel1.Name = StringTable.CachedText159();
@@ -235,18 +235,18 @@ namespace Just_Pinup
             this.closeButton.UseVisualStyleBackColor = true;
             this.closeButton.Click += new System.EventHandler(this.closeButton_Click);
             // 
-            // Retrun
+            // Return
             // 
-            this.Retrun.Image = ((System.Drawing.Image)(resources.GetObject(StringTable.CachedText162())));
-            this.Retrun.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.Retrun.Location = new System.Drawing.Point(0, 0);
-            this.Retrun.Name = StringTable.CachedText163();
-            this.Retrun.Size = new System.Drawing.Size(77, 27);
-            this.Retrun.TabIndex = 10;
-            this.Retrun.Text = StringTable.CachedText164();
-            this.Retrun.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.Retrun.UseVisualStyleBackColor = true;
-            this.Retrun.Click += new System.EventHandler(this.ButToBack);
+            this.Return.Image = ((System.Drawing.Image)(resources.GetObject(StringTable.CachedText162())));
+            this.Return.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.Return.Location = new System.Drawing.Point(0, 0);
+            this.Return.Name = StringTable.CachedText163();
+            this.Return.Size = new System.Drawing.Size(77, 27);
+            this.Return.TabIndex = 10;
+            this.Return.Text = StringTable.CachedText164();
+            this.Return.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.Return.UseVisualStyleBackColor = true;
+            this.Return.Click += new System.EventHandler(this.ButToBack);
             // 
             // Next
             // 

@@ -25,12 +25,12 @@ namespace Just_Pinup
 
         private Form1 _form1;
 
-        private FormSet _form_01_FontSetting;
+        private FormSet _formSet;
 
         #region  Form2  ----------------------------------------------
 
         static string _strUndo = StringTable.CachedText005();
-        static int intSelctionStart;
+        static int intSelectionStart;
 
         static string _strChar = StringTable.CachedText005();
 
@@ -60,8 +60,8 @@ namespace Just_Pinup
         //FormWeb開始番号
         static int fin = 0;
 
-        //フォルダ限度の最終日を管理
-        static bool fix;
+        // True after Back, until Next moves forward again
+        static bool wentBack;
 
         //FormWeb用
         private static Size formSize;
@@ -272,15 +272,15 @@ namespace Just_Pinup
             if (fileList.Count > 0)
             {
                 //フォルダパス格納
-                string d1 = Path.GetDirectoryName(Form1.LoadedFolderPicture);
+                string parentPath = Path.GetDirectoryName(Form1.LoadedFolderPicture);
                 // A parent path longer than a drive root is given a separator here. A drive root
                 // already ends in one. Either way, fnum is the number of characters to cut so that
                 // each listed path starts at the selected folder's name.
-                if (d1.Length > 3)
+                if (parentPath.Length > 3)
                 {
-                    d1 = d1 + StringTable.CachedText035();
+                    parentPath = parentPath + StringTable.CachedText035();
                 }
-                int fnum = d1.Length;
+                int fnum = parentPath.Length;
                 for (int i = 0; i < fileList.Count; i++)
                 {
                     //パス格納
@@ -304,11 +304,11 @@ namespace Just_Pinup
         {
             var str = StringTable.CachedText005();
 
-            int flimit = Form1.ScreenSize.Width / HorizontalRowsNumber;
+            int tileWidth = Form1.ScreenSize.Width / HorizontalRowsNumber;
 
-            int wlimit = Form1.ScreenSize.Height / 2;
+            int tileHeight = Form1.ScreenSize.Height / 2;
 
-            formSize = new Size(flimit, wlimit);
+            formSize = new Size(tileWidth, tileHeight);
 
             this.FormBorderStyle = FormBorderStyle.FixedToolWindow;
             //size is fix
@@ -320,7 +320,7 @@ namespace Just_Pinup
             //fixed Panel positon
             int xPosition = ClientSize.Width - SystemInformation.VerticalScrollBarWidth - panel1.Width;
             Next.Visible = false;
-            Retrun.Visible = false;
+            Return.Visible = false;
 
             panel1.Location = new Point(xPosition, ClientSize.Height - panel1.Height);
             panel1.Visible = true;
@@ -338,13 +338,13 @@ namespace Just_Pinup
                 str = My_CreateImageFile(fin, formWebs[i], StringTable.CachedText092());
             }
 
-            // More than seven files turns on Next. fix = false records that the page was reached
-            // by moving forward.
+            // More than seven files turns on Next. wentBack = false records that the page was
+            // reached by moving forward.
             if (filist > 7)
             {
                 Next.Visible = true;
-                Retrun.Visible = false;
-                fix = false;
+                Return.Visible = false;
+                wentBack = false;
             }
 
             // str is the relative path of the last tile made, so the text list scrolls to that
@@ -610,7 +610,7 @@ namespace Just_Pinup
 
             // The caret position for undo is the end of the selection, that is the point where the
             // removed text ended.
-            intSelctionStart = pinupTextBox.SelectionStart + pinupTextBox.SelectionLength;//位置を取得 各位置をメモリ
+            intSelectionStart = pinupTextBox.SelectionStart + pinupTextBox.SelectionLength;//位置を取得 各位置をメモリ
 
 
             string strSelStrings = pinupTextBox.SelectedText;
@@ -664,9 +664,9 @@ namespace Just_Pinup
                 #region XWin text2(text編集用) -------------------------------
 
                 _strUndo = pinupTextBox.Text;
-                intSelctionStart = pinupTextBox.SelectionStart;
+                intSelectionStart = pinupTextBox.SelectionStart;
                 string strSelString = pinupTextBox.SelectedText;
-                intSelctionStart += pinupTextBox.SelectionLength;//포인트 위치
+                intSelectionStart += pinupTextBox.SelectionLength;//포인트 위치
 
                 string strPasteString = (string)iD.GetData(DataFormats.Text);
                 pinupTextBox.SelectedText = strPasteString;
@@ -690,9 +690,9 @@ namespace Just_Pinup
                 #region XWin text2(text編集用) -------------------------------
 
                 _strUndo = pinupTextBox.Text;
-                intSelctionStart = pinupTextBox.SelectionStart;
+                intSelectionStart = pinupTextBox.SelectionStart;
                 string strSelString = pinupTextBox.SelectedText;
-                intSelctionStart += pinupTextBox.SelectionLength;//포인트 위치
+                intSelectionStart += pinupTextBox.SelectionLength;//포인트 위치
 
                 string strPasteString = (string)iD.GetData(DataFormats.Text) + System.Environment.NewLine;
                 pinupTextBox.SelectedText = strPasteString;
@@ -744,12 +744,12 @@ namespace Just_Pinup
                 pinupTextBox.Text = _strUndo;
                 // The saved position can be past the end of the restored text if text was cut at
                 // the end. The text box keeps any such value within range.
-                pinupTextBox.SelectionStart = intSelctionStart;
+                pinupTextBox.SelectionStart = intSelectionStart;
 
                 //--------------------------------------------------
                 Form2.SetTextBoxScrollPos(pinupTextBox, pos);
 
-                intSelctionStart = 0;
+                intSelectionStart = 0;
 
                 //restore文字列  --------------------------------------------------
                 _strUndo = _temp;
@@ -933,10 +933,10 @@ namespace Just_Pinup
                         CutText(); //選択部分の文字列をクリップボードにコピーする
                         e.Handled = true;
                     }
-                    else if (_strChar == StringTable.CachedText005() || pinupTextBox.SelectionStart != intSelctionStart)
+                    else if (_strChar == StringTable.CachedText005() || pinupTextBox.SelectionStart != intSelectionStart)
                     {
-                        intSelctionStart = pinupTextBox.SelectionStart;
-                        _strChar = pinupTextBox.Text.Substring(intSelctionStart, 1);
+                        intSelectionStart = pinupTextBox.SelectionStart;
+                        _strChar = pinupTextBox.Text.Substring(intSelectionStart, 1);
 
                         _strUndo = pinupTextBox.Text;
                     }
@@ -945,7 +945,7 @@ namespace Just_Pinup
                         // Another Delete at the same position adds the next character to the run,
                         // because after each delete the following character moves into the same
                         // index.
-                        _strChar += pinupTextBox.Text.Substring(intSelctionStart, 1);//コピーしている
+                        _strChar += pinupTextBox.Text.Substring(intSelectionStart, 1);//コピーしている
                     }
                 }
             }
@@ -1106,12 +1106,12 @@ namespace Just_Pinup
         /// </summary>
         private void ButToNext(object sender, EventArgs e)
         {
-            // fix is true only after Back has run. Back left fin six lower than the last tile
-            // shown, so the six is added back before the forward walk of seven.
-            if (fix)
+            // wentBack is true only after Back has run. Back left fin six lower than the last
+            // tile shown, so the six is added back before the forward walk of seven.
+            if (wentBack)
             {
                 fin += 6;
-                fix = false;
+                wentBack = false;
             }
 
             var str = StringTable.CachedText005();
@@ -1160,12 +1160,12 @@ namespace Just_Pinup
             if (fin < fileList.Count - 1)
             {
                 Next.Visible = true;
-                Retrun.Visible = true;
+                Return.Visible = true;
             }
             else
             {
                 Next.Visible = false;
-                Retrun.Visible = true;
+                Return.Visible = true;
             }
         }
 
@@ -1226,21 +1226,21 @@ namespace Just_Pinup
                 string s1 = Path.GetFileNameWithoutExtension(fileList[num]);
 
                 //最後の区切り文字を指定して
-                int img3 = s1.LastIndexOf(StringTable.CachedText115());
+                int lastSeparator = s1.LastIndexOf(StringTable.CachedText115());
 
                 //表示
-                loaded.HeaderLabel.Text = s1.Substring(img3 + 1);
+                loaded.HeaderLabel.Text = s1.Substring(lastSeparator + 1);
 
 
                 var strReturn = StringTable.CachedText005();
                 if (Form1.SelectedContent == SelectContent.PictureFolder)
                 {
-                    string d1 = Path.GetDirectoryName(Form1.LoadedFolderPicture);
-                    if (d1.Length > 3)
+                    string parentPath = Path.GetDirectoryName(Form1.LoadedFolderPicture);
+                    if (parentPath.Length > 3)
                     {
-                        d1 = d1 + StringTable.CachedText035();
+                        parentPath = parentPath + StringTable.CachedText035();
                     }
-                    int fnum = d1.Length;
+                    int fnum = parentPath.Length;
 
                     strReturn = fileList[num].Substring(fnum);
                 }
@@ -1256,13 +1256,13 @@ namespace Just_Pinup
 
 
                     //------------------------------------------
-                    int scbodyTg = num % 7 + 1;
+                    int gridSlot = num % 7 + 1;
 
                     // Each tile goes to grid slot num % 7 + 1 on a four-column grid, so slot 0
                     // (top-left) is left for this window, which ImgStart moves to the origin.
                     // Example: num 0 gives slot 1 at (width*1, 0); num 3 gives slot 4 at (0,
                     // height*1); num 6 gives slot 7 at (width*3, height*1).
-                    loaded.Location = new System.Drawing.Point(formSize.Width * (scbodyTg % 4), formSize.Height * (scbodyTg / 4));
+                    loaded.Location = new System.Drawing.Point(formSize.Width * (gridSlot % 4), formSize.Height * (gridSlot / 4));
                     loaded.Size = formSize;
 
                     loaded.StartPosition = FormStartPosition.Manual;
@@ -1300,10 +1300,10 @@ namespace Just_Pinup
         private void ButToBack(object sender, EventArgs e)
         {
             //Next押した後は開始番号を戻す
-            if (!fix)
+            if (!wentBack)
             {
                 fin = fin - 6;
-                fix = true;
+                wentBack = true;
             }
 
             var str = StringTable.CachedText005();
@@ -1346,12 +1346,12 @@ namespace Just_Pinup
             if (fin == 0)
             {
                 Next.Visible = true;
-                Retrun.Visible = false;
+                Return.Visible = false;
             }
             else
             {
                 Next.Visible = true;
-                Retrun.Visible = true;
+                Return.Visible = true;
             }
         }
         #endregion
@@ -1451,12 +1451,12 @@ namespace Just_Pinup
             if (fileList.Count > 0)
             {
                 //フォルダpath格納
-                string pnum = Path.GetDirectoryName(folderPath);
-                if (pnum.Length > 3)
+                string parentPath = Path.GetDirectoryName(folderPath);
+                if (parentPath.Length > 3)
                 {
-                    pnum = pnum + StringTable.CachedText035();
+                    parentPath = parentPath + StringTable.CachedText035();
                 }
-                int fnum = pnum.Length;
+                int fnum = parentPath.Length;
                 for (int i = 0; i < fileList.Count; i++)
                 {
                     //fnum位置からのpathを格納
@@ -1480,11 +1480,11 @@ namespace Just_Pinup
         {
             var str = StringTable.CachedText005();
 
-            int flimit = Form1.ScreenSize.Width / HorizontalRowsNumber;
+            int tileWidth = Form1.ScreenSize.Width / HorizontalRowsNumber;
 
-            int wlimit = Form1.ScreenSize.Height / 2;
+            int tileHeight = Form1.ScreenSize.Height / 2;
 
-            formSize = new Size(flimit, wlimit);
+            formSize = new Size(tileWidth, tileHeight);
 
             this.FormBorderStyle = FormBorderStyle.FixedToolWindow;
             //size is fix
@@ -1500,7 +1500,7 @@ namespace Just_Pinup
             //fixed Panel positon
             int xPosition = ClientSize.Width - SystemInformation.VerticalScrollBarWidth - panel1.Width;
             Next.Visible = false;
-            Retrun.Visible = false;
+            Return.Visible = false;
 
 
             //--------------------------------------------------
@@ -1559,8 +1559,8 @@ namespace Just_Pinup
             if (filist > 7)
             {
                 Next.Visible = true;
-                Retrun.Visible = false;
-                fix = false;
+                Return.Visible = false;
+                wentBack = false;
             }
 
             int fNo = pinupTextBox.Text.IndexOf(str);
@@ -1611,12 +1611,12 @@ namespace Just_Pinup
                 loaded.HeaderLabel.Text = s1;
 
                 //フォルダpath格納
-                string pnum = Path.GetDirectoryName(folderPath);
-                if (pnum.Length > 3)
+                string parentPath = Path.GetDirectoryName(folderPath);
+                if (parentPath.Length > 3)
                 {
-                    pnum = pnum + StringTable.CachedText035();
+                    parentPath = parentPath + StringTable.CachedText035();
                 }
-                int fnum = pnum.Length;
+                int fnum = parentPath.Length;
 
                 string strReturn = fileList[num].Substring(fnum);
 
@@ -1630,11 +1630,11 @@ namespace Just_Pinup
                     loaded.Tag = num.ToString();
 
                     //------------------------------------------
-                    int scbodyTg = num % 7 + 1;
+                    int gridSlot = num % 7 + 1;
 
                     // Same grid as the image tiles: slot num % 7 + 1 on a four-column grid,
                     // keeping slot 0 for this window at the screen origin.
-                    loaded.Location = new System.Drawing.Point(formSize.Width * (scbodyTg % 4), formSize.Height * (scbodyTg / 4));
+                    loaded.Location = new System.Drawing.Point(formSize.Width * (gridSlot % 4), formSize.Height * (gridSlot / 4));
                     loaded.Size = formSize;
 
                     loaded.StartPosition = FormStartPosition.Manual;
@@ -1867,18 +1867,18 @@ namespace Just_Pinup
 
         private void fontToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            _form_01_FontSetting = new FormSet();
+            _formSet = new FormSet();
 
             //copy
             int intCopyFont = Form1.FontSize;
 
-            _form_01_FontSetting.NumFontSize.Value = Form1.FontSize;
+            _formSet.NumFontSize.Value = Form1.FontSize;
 
-            _form_01_FontSetting.ShowDialog(this);
+            _formSet.ShowDialog(this);
 
             // ShowDialog has already returned; Close here only releases the dialog. The new size
             // comes back through Form1.FontSize.
-            _form_01_FontSetting.Close();
+            _formSet.Close();
 
             if (Form1.FontSize != intCopyFont)
             {
