@@ -177,7 +177,7 @@ namespace Just_Pinup
             FormBorderStyle = FormBorderStyle.SizableToolWindow;
             this.Location = new Point(Form1.FormLeft, Form1.FormTop);
             pinupTextBox.ScrollBars = ScrollBars.Vertical;
-            pinupTextBox.Font = new Font(StringTable.CachedText024(), (float)Form1.FontSize);
+            pinupTextBox.Font = new Font(StringTable.CachedText024(), Form1.FontSize);
             pinupTextBox.BackColor = Color.LightYellow;
             pinupTextBox.Location = Point.Empty;
             pinupTextBox.Size = new Size(ClientSize.Width, ClientSize.Height);
@@ -401,7 +401,7 @@ namespace Just_Pinup
                 bmp.RotateFlip(flipType);
 
                 //値
-                item.Value = System.BitConverter.GetBytes((ushort)1);
+                item.Value = System.BitConverter.GetBytes((ushort)ExifOrientation.Normal);
 
                 //Exif情報にセットする
                 bmp.SetPropertyItem(item);
@@ -665,7 +665,6 @@ namespace Just_Pinup
 
                 _strUndo = pinupTextBox.Text;
                 intSelectionStart = pinupTextBox.SelectionStart;
-                string strSelString = pinupTextBox.SelectedText;
                 intSelectionStart += pinupTextBox.SelectionLength;//포인트 위치
 
                 string strPasteString = (string)iD.GetData(DataFormats.Text);
@@ -691,7 +690,6 @@ namespace Just_Pinup
 
                 _strUndo = pinupTextBox.Text;
                 intSelectionStart = pinupTextBox.SelectionStart;
-                string strSelString = pinupTextBox.SelectedText;
                 intSelectionStart += pinupTextBox.SelectionLength;//포인트 위치
 
                 string strPasteString = (string)iD.GetData(DataFormats.Text) + System.Environment.NewLine;
@@ -1219,7 +1217,7 @@ namespace Just_Pinup
                     loaded.pictureBox1.Image = null;
                 }
 
-                loaded.pictureBox1.Image = (Image)bmpFormWeb[No];
+                loaded.pictureBox1.Image = bmpFormWeb[No];
 
 
                 //拡張子取ったfileを表示する fileName without ext
@@ -1262,7 +1260,7 @@ namespace Just_Pinup
                     // (top-left) is left for this window, which ImgStart moves to the origin.
                     // Example: num 0 gives slot 1 at (width*1, 0); num 3 gives slot 4 at (0,
                     // height*1); num 6 gives slot 7 at (width*3, height*1).
-                    loaded.Location = new System.Drawing.Point(formSize.Width * (gridSlot % 4), formSize.Height * (gridSlot / 4));
+                    loaded.Location = new System.Drawing.Point(formSize.Width * (gridSlot % HorizontalRowsNumber), formSize.Height * (gridSlot / HorizontalRowsNumber));
                     loaded.Size = formSize;
 
                     loaded.StartPosition = FormStartPosition.Manual;
@@ -1396,9 +1394,7 @@ namespace Just_Pinup
                 fbd.SelectedPath = folderPath;
             }
 
-            IWin32Window _window = null;
-
-            if (FolderBrowserLauncher.ShowFolderBrowser(fbd, _window) == DialogResult.OK)
+            if (FolderBrowserLauncher.ShowFolderBrowser(fbd, null) == DialogResult.OK)
             {
                 folderPath = fbd.SelectedPath;
             }
@@ -1634,7 +1630,7 @@ namespace Just_Pinup
 
                     // Same grid as the image tiles: slot num % 7 + 1 on a four-column grid,
                     // keeping slot 0 for this window at the screen origin.
-                    loaded.Location = new System.Drawing.Point(formSize.Width * (gridSlot % 4), formSize.Height * (gridSlot / 4));
+                    loaded.Location = new System.Drawing.Point(formSize.Width * (gridSlot % HorizontalRowsNumber), formSize.Height * (gridSlot / HorizontalRowsNumber));
                     loaded.Size = formSize;
 
                     loaded.StartPosition = FormStartPosition.Manual;
@@ -1891,7 +1887,7 @@ namespace Just_Pinup
                 }
                 else
                 {
-                    font = new System.Drawing.Font(pinupTextBox.Font.FontFamily, (float)Form1.FontSize);
+                    font = new System.Drawing.Font(pinupTextBox.Font.FontFamily, Form1.FontSize);
                 }
                
                 pinupTextBox.Font = font;

@@ -1,10 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
-using System.Net.NetworkInformation;
 using System.Windows.Forms;
-using Just_Pinup.Properties;
-using Microsoft.Win32;
 
 namespace Just_Pinup
 {
