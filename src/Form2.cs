@@ -708,7 +708,7 @@ namespace Just_Pinup
 
         #region ALL SELECT  ----------------------------------------------
         /// <summary>
-        /// ①全選択
+        /// 全選択
         /// </summary>
         private void AllSelect(object sender, EventArgs e)
         {
@@ -720,7 +720,7 @@ namespace Just_Pinup
         #region REVERT ON MENU  ----------------------------------------------
 
         /// <summary>
-        /// ②やり直し・・・前の状態に戻す
+        /// やり直し・・・前の状態に戻す
         /// </summary>
         private void Undo_text(object sender, EventArgs e)
         {
@@ -777,7 +777,7 @@ namespace Just_Pinup
         #region MEMO SAVE & LOAD  ----------------------------------------------
 
         /// <summary>
-        /// ③名前を付けて保存
+        /// 名前を付けて保存
         /// </summary>
         private void SaveMemo(object sender, EventArgs e)
         {
@@ -839,7 +839,7 @@ namespace Just_Pinup
         #region RIGHT CLICK - MENU ACTIVATE(Set Text Selectable)  ----------------------------------------------
 
         /// <summary>
-        /// ④マウスの右ボタンを押すとメニュー項目を設定
+        /// マウスの右ボタンを押すとメニュー項目を設定
         /// </summary>
         private void pinupTextBox_MouseUp(object sender, MouseEventArgs e)
         {
@@ -850,7 +850,7 @@ namespace Just_Pinup
         }
 
         /// <summary>
-        /// ⑤右クリックメニューの有効・無効　削除,copy,全選択など
+        /// 右クリックメニューの有効・無効　削除,copy,全選択など
         /// </summary>
         private void SelectMenuAble()
         {
@@ -898,7 +898,7 @@ namespace Just_Pinup
         #region Clipboard PASTE (USE DELETE KEY on Form2(memo Window))  ----------------------------------------------
         /// <summary>
         /// 選択範囲削除
-        /// ⑧Form2でDelete key使用でクリップボードにcopy
+        /// Form2でDelete key使用でクリップボードにcopy
         /// </summary>
         private void Form2_KeyDown(object sender, KeyEventArgs e)
         {
@@ -959,7 +959,7 @@ namespace Just_Pinup
         #endregion
 
         /// <summary>
-        /// ⑨テキストメモに文書残ってなくて、memoファイルから読み込んだ物で削除したらα文書に入れる
+        /// テキストメモに文書残ってなくて、memoファイルから読み込んだ物で削除したらα文書に入れる
         /// </summary>
         private void TextDeleteKeyUp(object sender, KeyEventArgs e)
         {
@@ -982,7 +982,7 @@ namespace Just_Pinup
 
         #region St-memoLoad (LOAD TEXTMEMO FILE)  ----------------------------------------------
         /// <summary>
-        /// ⑩メモ読み込み .... memo loading
+        /// メモ読み込み .... memo loading
         /// </summary>
         private void LoadText(object sender, EventArgs e)
         {
@@ -1100,7 +1100,7 @@ namespace Just_Pinup
         #region WEBCLIP MEMO NEXT Button(NEXT)  ----------------------------------------------
 
         /// <summary>
-        /// ⑪FormWEBここコントロール, FormWEB page next..NEXT
+        /// FormWEBここコントロール, FormWEB page next..NEXT
         /// </summary>
         private void ButToNext(object sender, EventArgs e)
         {
@@ -1293,7 +1293,7 @@ namespace Just_Pinup
 
         #region WEBCLIP MEMO RETURN Button(RETURN)  ----------------------------------------------
         /// <summary>
-        /// ⑫Return
+        /// Return
         /// </summary>
         private void ButToBack(object sender, EventArgs e)
         {
@@ -1356,7 +1356,7 @@ namespace Just_Pinup
 
         #region CLOSE  ----------------------------------------------
         /// <summary>
-        /// ⑬画像を解放してフォームを閉じる
+        /// 画像を解放してフォームを閉じる
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
